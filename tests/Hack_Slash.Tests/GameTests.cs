@@ -1,0 +1,20 @@
+using HackNslash;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Hack_Slash.Tests
+{
+    public class GameTests
+    {
+        [Fact]
+        public void Game1StartsToTheMenu()
+        {
+            using (var game = new Game1())
+            {
+                game.RunOneFrame();
+                Assert.Equal("Pwn dat skeletton! - By Sam Norlind", game.Window.Title);
+            }
+        }
+    }
+}
