@@ -1,4 +1,5 @@
 using HackNslash;
+using Microsoft.Xna.Framework.Media;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -14,6 +15,7 @@ namespace Hack_Slash.Tests
             {
                 game.RunOneFrame();
                 Assert.Equal("Pwn dat skeletton! - By Sam Norlind", game.Window.Title);
+                Assert.Equal(MediaState.Playing, MediaPlayer.State);
             }
         }
     }

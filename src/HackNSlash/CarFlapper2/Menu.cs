@@ -28,6 +28,11 @@ namespace HackNslash
 
         public bool Game;
 
+        public bool Exit;
+
+        private bool showCredits;
+        private SpriteFont font;
+
         private MouseState ms;
         private MouseState lastMs;
         
@@ -53,6 +58,7 @@ namespace HackNslash
 
             exit = Content.Load<Texture2D>(@"menu\exit");
             exit2 = Content.Load<Texture2D>(@"menu\exit2");
+            font = Content.Load<SpriteFont>(@"font\font");
 
 
         }
@@ -101,6 +107,7 @@ namespace HackNslash
                 {
                     if (lastMs.LeftButton == ButtonState.Released)
                     {
+                        showCredits = !showCredits;
                     }
                 }
             }
@@ -114,11 +121,15 @@ namespace HackNslash
                 {
                     if (lastMs.LeftButton == ButtonState.Released)
                     {
+                        Exit = true;
                     }
                 }
             }
             else
                 spriteBatch.Draw(exit, exitPos + new Vector2(0, 20), null, Color.White, 0f, Vector2.Zero, 1.5f, SpriteEffects.None, 0.5f);
+
+            if (showCredits)
+                spriteBatch.DrawString(font, "Pwn dat skeletton! - By Sam Norlind", new Vector2(150, 300), Color.White);
 
             if (msPos.Intersects(exitRect) || msPos.Intersects(creditsRect) || msPos.Intersects(startRect))
             {

@@ -109,6 +109,7 @@ namespace HackNslash
             backSong = Content.Load<Song>(@"ljud\back");
             MediaPlayer.IsRepeating = true;
             MediaPlayer.Volume = 0.1f;
+            MediaPlayer.Play(backSong);
 
             
             //for every monster to spawn, spawn an enemy at a random location, dmg, hp
@@ -453,6 +454,8 @@ namespace HackNslash
                 if (menu.MenuIsOn == true)
                 {
                     menu.Update(gameTime);
+                    if (menu.Exit)
+                        ExitGame();
                 }
                 else
                 {
