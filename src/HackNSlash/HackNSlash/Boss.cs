@@ -97,8 +97,7 @@ namespace HackNslash
 
         public void Initialize()
         {
-            HpOnePercent = HitPoints;
-            HpOnePercent = 100 / HpOnePercent;
+            HpOnePercent = 100 / HitPoints;
 
             }
 
@@ -107,9 +106,8 @@ namespace HackNslash
         {
             if (!Invulnerable)
             {
-                float percent = HpOnePercent;
                 HitPoints -= dmg;
-                PercentHp = percent * HitPoints;
+                PercentHp = HpOnePercent * HitPoints;
             }
             Invulnerable = true;
         }

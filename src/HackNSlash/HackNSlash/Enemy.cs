@@ -81,20 +81,16 @@ namespace HackNslash
 
         public void Initialize()
         {
-            float one = 100;
-            HpOnePercent = HitPoints;
-            HpOnePercent = one / HpOnePercent;
+            HpOnePercent = 100 / HitPoints;
         }
 
         public void CalcylatePercentHp(int dmg)
         {
             if (!invulnerable)
             {
-                float tal = HpOnePercent;
-
                 HitPoints -= dmg;
 
-                PercentHp = tal * HitPoints;
+                PercentHp = HpOnePercent * HitPoints;
             }
             invulnerable = true;
         }

@@ -82,12 +82,9 @@ namespace HackNslash
         }
         public void Initialize()
         {
-            float one = 100;
-            HpOnePercent = MaxHp;
-            HpOnePercent = one /= HpOnePercent;
+            HpOnePercent = 100f / MaxHp;
 
-            onePercentWidth = rectWidth;
-            onePercentWidth = one /= onePercentWidth;
+            onePercentWidth = HpOnePercent / rectWidth;
             
         }
 
@@ -98,11 +95,9 @@ namespace HackNslash
                 if (dmg > 0)
                     playerHit.Play();
 
-                float tal = HpOnePercent;
-
                 HitPoints -= dmg;
 
-                PercentHp = tal * HitPoints;
+                PercentHp = HpOnePercent * HitPoints;
                 rectWidth = HitPoints * 21.875f;
 
                 percentWidth = PercentHp;
@@ -377,7 +372,7 @@ namespace HackNslash
             else
                 drawColor = Color.White;
 
-            spriteBatch.Draw(Texture, Position, new Rectangle?(spriteRect), drawColor, 0f, Vector2.Zero, 1.2f, SpriteEffects.None, 0.21f);
+            spriteBatch.Draw(Texture, Position, spriteRect, drawColor, 0f, Vector2.Zero, 1.2f, SpriteEffects.None, 0.21f);
             
         }
     }
