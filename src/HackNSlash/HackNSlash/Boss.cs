@@ -24,7 +24,7 @@ namespace HackNslash
 
         public Boss()
         {
-            HitPoints = 1500;
+            HitPoints = MaxHp;
             Damage = 0;
             Position = new Vector2(300, 1564);
         }

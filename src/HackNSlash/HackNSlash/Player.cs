@@ -298,8 +298,8 @@ namespace HackNslash
             if (PercentHp > 100)
                 PercentHp = 100;
                                       
-            if(HitPoints > 64)
-                HitPoints = 64;
+            if(HitPoints > MaxHp)
+                HitPoints = MaxHp;
 
             if(rectWidth > 1400)
                 rectWidth = 1400;
@@ -336,7 +336,7 @@ namespace HackNslash
             }
             else
             {
-                if(HitPoints == 64)
+                if(HitPoints == MaxHp)
                 {
 
                 }
