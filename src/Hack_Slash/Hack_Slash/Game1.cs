@@ -37,7 +37,7 @@ namespace HackNslash
 
         int timer = 0, fading = 0;
         Color fade = new Color(0, 0, 0, 0);
-        bool f = true;
+        bool fadingIn = true;
         Rectangle fadeRect;
         public static int Playerdirection;
         int enemyDmg = 10, goldDrop1 = 3, goldDrop2 = 13;
@@ -549,18 +549,18 @@ namespace HackNslash
                     player.Dead = true;
                 }
 
-                //if the player is dead, disable movement and count. When count hits the shortest needed time, set f to false which stops the increments and starts the decrements of the fading.
-                //set the players position back to spawn and when the fading has gone down to 0 again, enable movement again, set f to true, dead to false etc.
+                //if the player is dead, disable movement and count. When count hits the shortest needed time, set fadingIn to false which stops the increments and starts the decrements of the fading.
+                //set the players position back to spawn and when the fading has gone down to 0 again, enable movement again, set fadingIn to true, dead to false etc.
                 if (player.Dead == true)
                 {
                     player.Movement = false;
                     if (fading > 250)
                     {
-                        f = false;
+                        fadingIn = false;
                         player.Position = new Vector2(150, 150);
                     }
-                    if (f) { fading += 2; }
-                    if (f == false)
+                    if (fadingIn) { fading += 2; }
+                    if (fadingIn == false)
                     {
                         fading -= 2;
                         if (fading <= 0)
@@ -570,7 +570,7 @@ namespace HackNslash
                             player.Movement = true;
                             player.Invulnerable = false;
                             player.Dead = false;
-                            f = true;
+                            fadingIn = true;
                         }
 
                     }
